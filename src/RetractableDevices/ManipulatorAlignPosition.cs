@@ -1,0 +1,29 @@
+namespace Rendario.Applications.SAL.RetractableDevices
+{
+    public enum ManipulatorAlignPosition
+    {
+        Eucentric,
+        Calibrate1,
+        Calibrate2,
+        Calibrate3,
+        Calibrate4,
+        Calibrate5,
+        Calibrate6,
+        Calibrate7,
+        Calibrate8,
+        Calibrate9,
+        Calibrate10,
+        Calibrate11,
+        Calibrate12,
+        Calibrate13,
+        Calibrate14,
+        Calibrate15,
+        /// <summary>
+        /// The values jump to 0x14, which is 20, so 16 to 19 follow Calibrate15 (15) with no
+        /// member.
+        /// </summary>
+        Parking = 0x14,
+        BeforeInsertion = 0x15,
+        LastPositionBeforeRetraction = 0x16
+    }
+}

@@ -4,7 +4,6 @@ namespace Rendario.Applications.SAL
 {
     using System;
     using Rendario.Common;
-    using Rendario.Common.Messages;
 
     /// <summary>
     /// Maintains a collection of user messages and possible error messges with respect to the user.

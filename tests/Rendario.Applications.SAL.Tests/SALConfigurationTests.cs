@@ -1,0 +1,90 @@
+namespace Rendario.Applications.SAL.Tests
+{
+    using System.Configuration;
+
+    using Rendario.Applications.SAL.Infrastructure;
+    using Rendario.Common.Metadata;
+    using Xunit;
+
+    public class SALConfigurationTests
+    {
+        private static SALConfiguration ReadTestConfiguration()
+        {
+            return SALConfiguration.CreateFromXMLFile( TestConfiguration.WriteFile( TestConfiguration.Xml ) );
+        }
+
+        [Fact]
+        public void CreateFromXMLFileReadsEverySection()
+        {
+            SALConfiguration configuration = ReadTestConfiguration();
+
+            Assert.Equal( "localhost", configuration.ConnectionSettings.ServerAddress );
+            Assert.Equal( new[] { "operator", "service" }, new[] { configuration.ConnectionSettings.LoginSettings[0].Name, configuration.ConnectionSettings.LoginSettings[1].Name } );
+            Assert.Equal( "secret", configuration.ConnectionSettings.LoginSettings[0].EncryptedPassword );
+            Assert.Equal( 0.0, configuration.BeamSettingsCollection[BeamType.ElectronBeam].BeamTiltAngle );
+            Assert.Equal( 52.0, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 2.0, configuration.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes.DefaultSettlingTime );
+            Assert.Null( configuration.BeamSettingsCollection[BeamType.IonBeam].BeamSettlingTimes.HighVoltageSettlingTimes );
+
+            GisSettings gis = configuration.GasInjectionSettings.GisSettings;
+            Assert.Equal( new[] { 1.5, 2.5 }, new[] { gis.NeedleInsertDelayTime, gis.NeedleRetractDelayTime } );
+            Assert.True( gis.IsTemperatureSetpointWaitTimeoutSet );
+            Assert.Equal( 60u, gis.TemperatureSetpointWaitTimeout );
+            Assert.False( gis.IsMaximumTemperatureSettlingTimeSet );
+
+            MultiGisSettings multiGis = configuration.GasInjectionSettings.MultiGISSettings;
+            Assert.True( multiGis.IsHeatCoolTimeoutSet && multiGis.IsInjectTimeoutSet );
+            Assert.False( multiGis.IsInsertTimeoutSet || multiGis.IsRetractTimeoutSet );
+            Assert.Equal( new[] { 300u, 30u }, new[] { multiGis.HeatCoolTimeout, multiGis.InjectTimeout } );
+
+            Assert.Equal( 0.2, configuration.PositioningSettings.MotionStabilizeDelayTime );
+            Assert.True( configuration.PositioningSettings.EnableStageRetrys );
+            Assert.Equal( 3, configuration.PositioningSettings.NumberOfStageRetrys );
+
+            PredictiveDcmSettings dcm = configuration.PredictiveDcmSettings;
+            Assert.Equal( 2, dcm.PolynomialFitOrder );
+            Assert.Equal( 30.0, dcm.MinimumFitWindowTime );
+            Assert.Equal( new[] { 3, 2, 1 }, new[] { dcm.RelativeWeightingLastPoint, dcm.RelativeWeightingSecondToLastPoint, dcm.RelativeWeightingThirdToLastPoint } );
+        }
+
+        [Fact]
+        public void BeamSettlingTimeIsConfiguredWithinToleranceElseDefault()
+        {
+            BeamSettlingTimes times = ReadTestConfiguration().BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes;
+
+            // High voltage matches within 5 %, beam current within 10 %.
+            Assert.Equal( 10.0, times.HighVoltageSettlingTimes.GetSettlingTime( 1040, 29000 ) );
+            Assert.Equal( 2.0, times.HighVoltageSettlingTimes.GetSettlingTime( 1080, 30000 ) );
+            Assert.Equal( 3.0, times.BeamCurrentSettlingTimes.GetSettlingTime( 1.09E-9, 0.92E-10 ) );
+            Assert.Equal( 0.5, times.BeamCurrentSettlingTimes.GetSettlingTime( 1E-9, 1.2E-10 ) );
+
+            times.HighVoltageSettlingTimes.Add( new ValuePairResult( 30000, 1000, 7 ) );
+            Assert.Equal( 7.0, times.HighVoltageSettlingTimes.GetSettlingTime( 30500, 1000 ) );
+        }
+
+        [Fact]
+        public void StageTiltSettlingTimeIsThatOfTheRangeHoldingTheAngleElseDefault()
+        {
+            StageAxisSettlingTimes tilt = ReadTestConfiguration().PositioningSettings.StageAxesSettlingTimes.GetStageAxisSettlingTimes( StageAxisMask.AT );
+
+            Assert.Equal( 4.0, tilt.GetSettlingTime( 0 ) );
+            Assert.Equal( 4.0, tilt.GetSettlingTime( 10 ) );
+            Assert.Equal( 1.0, tilt.GetSettlingTime( 10.5 ) );
+        }
+
+        [Theory]
+        [InlineData( "<SALConfiguration><Positioning", "Cannot load configuration file" )]
+        [InlineData( "<SALConfiguration><BeamSettingsGroup><BeamSettings BeamType='ElectronBeam'><SettlingTimes><HighVoltageSettlingTimes DefaultSettlingTime='two' /></SettlingTimes></BeamSettings></BeamSettingsGroup></SALConfiguration>", "Invalid default settling time" )]
+        [InlineData( "<SALConfiguration><BeamSettingsGroup><BeamSettings BeamType='Laser' /></BeamSettingsGroup></SALConfiguration>", "Invalid beam type" )]
+        [InlineData( "<SALConfiguration><BeamSettingsGroup><BeamSettings BeamType='IonBeam' /><BeamSettings BeamType='IonBeam' /></BeamSettingsGroup></SALConfiguration>", "BeamSettings for beam type 'IonBeam' double defined" )]
+        [InlineData( "<SALConfiguration><GasInjection><GIS NeedleInsertDelayTime='1' /></GasInjection></SALConfiguration>", "Invalid 'NeedleRetractDelayTime' settings" )]
+        [InlineData( "<SALConfiguration><Positioning NumberOfStageRetrys='many' /></SALConfiguration>", "Invalid positioning 'NumberOfStageRetrys' value" )]
+        [InlineData( "<SALConfiguration><Connection><LoginSettings><Login User='operator' /></LoginSettings></Connection></SALConfiguration>", "Unspecified login password" )]
+        public void BadConfigurationGivesErrorNamingTheFault( string xml, string message )
+        {
+            var exception = Assert.Throws<ConfigurationErrorsException>( () => SALConfiguration.CreateFromXMLFile( TestConfiguration.WriteFile( xml ) ) );
+
+            Assert.Contains( message, exception.Message );
+        }
+    }
+}

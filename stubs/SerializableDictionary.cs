@@ -10,7 +10,6 @@ namespace Rendario.Generics
     /// <summary>
     /// A dictionary written as one item element for each pair, holding a key and a value element.
     /// </summary>
-    [XmlRoot( "Dictionary" )]
     public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>, IXmlSerializable
     {
         private static readonly XmlSerializer keySerializer = new XmlSerializer( typeof( TKey ), new XmlRootAttribute( "Key" ) );

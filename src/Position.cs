@@ -420,8 +420,9 @@ namespace Rendario.Applications.SAL
 		private string GetConditionalNanometersText (string header, Length meters, bool useLeadingSpace, out bool hasValue)
 		{
 			string s = string.Empty;
-			// Only a null length is skipped; a NaN length is still printed.
-			hasValue = (meters != null);
+			// Only a null length is skipped; a NaN length is still printed. The flag stays set once
+			// an earlier axis was printed.
+			hasValue = useLeadingSpace || (meters != null);
 			if (meters != null)
 			{
 				if (useLeadingSpace)
@@ -438,7 +439,7 @@ namespace Rendario.Applications.SAL
 		private string GetConditionalAngleText (string header, Angle angle, bool useLeadingSpace, out bool hasValue)
 		{
 			string s = string.Empty;
-			hasValue = (angle != null);
+			hasValue = useLeadingSpace || (angle != null);
 			if (angle != null)
 			{
 				if (useLeadingSpace)
@@ -457,13 +458,13 @@ namespace Rendario.Applications.SAL
 		private string GetNanometersText(double value)
 		{
 			string s;
-			// Rounding to 9 decimals first removes sub-nanometre noise, so 1.2345e-6 m becomes
-			// 1234.5 nm.
-			double nano = Math.Round (value, 9, MidpointRounding.AwayFromZero) / 1E-9;
+			// Rounding the nanometre count removes sub-nanometre noise, so 1.2345e-6 m becomes
+			// 1235 nm.
+			double nano = Math.Round (value / 1E-9, MidpointRounding.AwayFromZero);
 			if (Math.Abs (nano) >= 1000)
 			{
-				// Values of 1000 nm or more print as micrometres, for example 1234.5 nm prints as
-				// "1.234.5e-6" using the 000.# pattern.
+				// Values of 1000 nm or more print as micrometres, for example 1235 nm prints as
+				// "1.235e-6" using the 000.# pattern.
 				double micro = Math.Truncate (nano / 1000);
 				s = micro.ToString ();
 				double fractionalPart = Math.Abs (nano % 1000);

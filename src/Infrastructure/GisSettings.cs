@@ -18,9 +18,9 @@ namespace Rendario.Applications.SAL.Infrastructure
         #region Private members
 
         /// <summary>
-        /// Readonly, and never filled by Deserialize.
+        /// Never filled by Deserialize; Clone gives the copy a dictionary of its own.
         /// </summary>
-        readonly Dictionary<string, Point> gisOffsets = new Dictionary<string, Point>();
+        Dictionary<string, Point> gisOffsets = new Dictionary<string, Point>();
 
         private double needleInsertDelayTime;
         private double needleRetractDelayTime;
@@ -140,11 +140,12 @@ namespace Rendario.Applications.SAL.Infrastructure
         #region ICloneable Members
 
         /// <summary>
-        /// MemberwiseClone shares the gisOffsets dictionary between the original and the clone.
+        /// The clone gets its own copy of the gisOffsets dictionary; Point is a value type.
         /// </summary>
         public object Clone()
         {
             GisSettings clone = (GisSettings)this.MemberwiseClone();
+            clone.gisOffsets = new Dictionary<string, Point>(gisOffsets);
 
             return clone;
         }

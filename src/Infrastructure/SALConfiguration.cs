@@ -15,11 +15,11 @@ namespace Rendario.Applications.SAL.Infrastructure
 		private ConnectionSettings connectionSettings = new ConnectionSettings ();
 		private BeamSettingsCollection beamSettingsCollection = new BeamSettingsCollection ();
 		/// <summary>
-		/// These two fields are readonly and are not replaced in Clone, so a clone shares them with
+		/// These two fields are replaced by their clones in Clone, so a clone shares neither with
 		/// the original.
 		/// </summary>
-		private readonly GasInjectionSettings gasInjectionSettings = new GasInjectionSettings ();
-		private readonly PositioningSettings positioningSettings = new PositioningSettings ();
+		private GasInjectionSettings gasInjectionSettings = new GasInjectionSettings ();
+		private PositioningSettings positioningSettings = new PositioningSettings ();
 		/// <summary>
 		/// This stays null unless the XML contains a PredictiveDcm element.
 		/// </summary>
@@ -200,6 +200,10 @@ namespace Rendario.Applications.SAL.Infrastructure
 			// Need to clone all the non-value member data here too
 			newObject.connectionSettings = (ConnectionSettings)connectionSettings.Clone ();
 			newObject.beamSettingsCollection = (BeamSettingsCollection)beamSettingsCollection.Clone ();
+			newObject.gasInjectionSettings = (GasInjectionSettings)gasInjectionSettings.Clone ();
+			newObject.positioningSettings = (PositioningSettings)positioningSettings.Clone ();
+			if (predictiveDcmSettings != null)
+				newObject.predictiveDcmSettings = (PredictiveDcmSettings)predictiveDcmSettings.Clone ();
 
 			return newObject;
 		}

@@ -72,6 +72,39 @@ namespace Rendario.Applications.SAL.Tests
             Assert.Equal( 1.0, tilt.GetSettlingTime( 10.5 ) );
         }
 
+        [Fact]
+        public void CloneReadsTheSameAndSharesNoSettingsObject()
+        {
+            SALConfiguration original = ReadTestConfiguration();
+            original.GasInjectionSettings.GisSettings.GisOffsets.Add( "Pt", new System.Windows.Point( 1, 2 ) );
+
+            var clone = (SALConfiguration)original.Clone();
+
+            Assert.Equal( "localhost", clone.ConnectionSettings.ServerAddress );
+            Assert.Equal( 52.0, clone.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 10.0, clone.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes.GetSettlingTime( 1000, 30000 ) );
+            Assert.Equal( 1.5, clone.GasInjectionSettings.GisSettings.NeedleInsertDelayTime );
+            Assert.Equal( 30u, clone.GasInjectionSettings.MultiGISSettings.InjectTimeout );
+            Assert.Equal( 4.0, clone.PositioningSettings.StageAxesSettlingTimes.GetStageAxisSettlingTimes( StageAxisMask.AT ).GetSettlingTime( 5 ) );
+            Assert.Equal( 3, clone.PositioningSettings.NumberOfStageRetrys );
+            Assert.Equal( 2, clone.PredictiveDcmSettings.PolynomialFitOrder );
+            Assert.Equal( original.GasInjectionSettings.GisSettings.GisOffsets, clone.GasInjectionSettings.GisSettings.GisOffsets );
+
+            Assert.NotSame( original.ConnectionSettings.LoginSettings[0], clone.ConnectionSettings.LoginSettings[0] );
+            Assert.NotSame( original.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes, clone.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes );
+            Assert.NotSame( original.ConnectionSettings, clone.ConnectionSettings );
+            Assert.NotSame( original.BeamSettingsCollection, clone.BeamSettingsCollection );
+            Assert.NotSame( original.PositioningSettings, clone.PositioningSettings );
+            Assert.NotSame( original.GasInjectionSettings, clone.GasInjectionSettings );
+            Assert.NotSame( original.GasInjectionSettings.GisSettings.GisOffsets, clone.GasInjectionSettings.GisSettings.GisOffsets );
+            Assert.NotSame( original.GasInjectionSettings.MultiGISSettings, clone.GasInjectionSettings.MultiGISSettings );
+            Assert.NotSame( original.PositioningSettings.StageAxesSettlingTimes.GetStageAxisSettlingTimes( StageAxisMask.AT ), clone.PositioningSettings.StageAxesSettlingTimes.GetStageAxisSettlingTimes( StageAxisMask.AT ) );
+            Assert.NotSame( original.PredictiveDcmSettings, clone.PredictiveDcmSettings );
+
+            clone.PositioningSettings.Deserialize( new System.Xml.XmlDocument { InnerXml = "<Positioning NumberOfStageRetrys='7' />" }.DocumentElement );
+            Assert.Equal( 3, original.PositioningSettings.NumberOfStageRetrys );
+        }
+
         [Theory]
         [InlineData( "<SALConfiguration><Positioning", "Cannot load configuration file" )]
         [InlineData( "<SALConfiguration><BeamSettingsGroup><BeamSettings BeamType='ElectronBeam'><SettlingTimes><HighVoltageSettlingTimes DefaultSettlingTime='two' /></SettlingTimes></BeamSettings></BeamSettingsGroup></SALConfiguration>", "Invalid default settling time" )]

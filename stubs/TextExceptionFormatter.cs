@@ -57,7 +57,18 @@ namespace Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.TextFormatters
                 {
                     if ( Array.IndexOf( writtenProperties, propertyInfo.Name ) < 0 && propertyInfo.GetIndexParameters().Length == 0 )
                     {
-                        this.WritePropertyInfo( propertyInfo, propertyInfo.GetValue( current, null ) );
+                        object value;
+                        try
+                        {
+                            value = propertyInfo.GetValue( current, null );
+                        }
+                        catch ( TargetInvocationException e )
+                        {
+                            // A getter that fails leaves its reason as the value.
+                            value = e.InnerException.Message;
+                        }
+
+                        this.WritePropertyInfo( propertyInfo, value );
                     }
                 }
 

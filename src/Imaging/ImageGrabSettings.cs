@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Imaging
         /// </summary>
         /// <param name="basicSettings">The basic settings</param>
         public ImageGrabSettings( ImageGrabSettingsBasic basicSettings )
-            : base( basicSettings.ScanResolution, basicSettings.DwellTime, basicSettings.NumberOfFrames )
+            : base( basicSettings )
         {
         }
 
@@ -214,19 +214,19 @@ namespace Rendario.Applications.SAL.Imaging
         /// </returns>
         public new object Clone()
         {
-            // This constructor copies only resolution, dwell time and frame count from the base,
-            // so the base line integration, interlacing and colour depth of the clone start at
-            // their defaults.
+            // This constructor copies every base setting.
             var clone = new ImageGrabSettings( this );
             clone.reducedAreaRegion = reducedAreaRegion;
             // Drift correction settings are cloned so the clone does not share the mutable object
             // with the original.
             clone.driftCorrectionSettings = (DriftCorrectionSettings)driftCorrectionSettings.Clone();
             clone.stretchHistogram = stretchHistogram;
-            // DciStrategy, CompensatePixelSizeForBeamAngle, the DCFI save options and
-            // TempAcquiredImagesFolder are not copied here, so the clone keeps their default
-            // values.
             clone.setActiveBeamInQuad = setActiveBeamInQuad;
+            clone.dciStrategy = dciStrategy;
+            clone.compensatePixelSizeForBeamAngle = compensatePixelSizeForBeamAngle;
+            clone.saveDCFIFrameImages = saveDCFIFrameImages;
+            clone.timeOutForSavedDCFIFrameImages = timeOutForSavedDCFIFrameImages;
+            clone.tempAcquiredImagesFolder = tempAcquiredImagesFolder;
             return clone;
         }
         #endregion
@@ -331,9 +331,10 @@ namespace Rendario.Applications.SAL.Imaging
         /// </returns>
         public new object Clone()
         {
-            // Built from the constructor that copies only resolution, dwell time and frame count,
-            // so the clone keeps FileName but none of the other grab settings.
-            return new ImageGrabSettingsFile( this, this.FileName );
+            // A memberwise copy keeps every setting; only the drift correction settings are mutable.
+            var clone = (ImageGrabSettingsFile)this.MemberwiseClone();
+            clone.DriftCorrectionSettings = (DriftCorrectionSettings)DriftCorrectionSettings.Clone();
+            return clone;
         }
 
         #endregion

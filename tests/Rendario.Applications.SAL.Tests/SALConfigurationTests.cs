@@ -48,6 +48,29 @@ namespace Rendario.Applications.SAL.Tests
         }
 
         [Fact]
+        public void SectionHandlerGivesTheSameSettingsAsTheXmlFile()
+        {
+            var document = new System.Xml.XmlDocument();
+            document.LoadXml( TestConfiguration.Xml );
+
+            var configuration = (SALConfiguration)new SALConfiguration().Create( null, null, document.DocumentElement );
+
+            Assert.Equal( "localhost", configuration.ConnectionSettings.ServerAddress );
+            Assert.Equal( 52.0, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 2.5, configuration.GasInjectionSettings.GisSettings.NeedleRetractDelayTime );
+            Assert.Equal( 3, configuration.PositioningSettings.NumberOfStageRetrys );
+            Assert.Equal( 2, configuration.PredictiveDcmSettings.PolynomialFitOrder );
+        }
+
+        [Fact]
+        public void AppConfigFileWithoutTheSectionGivesConfigurationError()
+        {
+            var exception = Assert.Throws<ConfigurationErrorsException>( () => SALConfiguration.CreateFromAppConfigFile() );
+
+            Assert.Contains( "Section 'SALConfiguration' missing", exception.InnerException.Message );
+        }
+
+        [Fact]
         public void BeamSettlingTimeIsConfiguredWithinToleranceElseDefault()
         {
             BeamSettlingTimes times = ReadTestConfiguration().BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes;

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
@@ -50,7 +51,7 @@ namespace Rendario.Applications.SAL
 
                 lastGoodNodeName = "MinimumFitWindowTime";
                 valueStr = node.Attributes[lastGoodNodeName].InnerText;
-                minimumFitWindowTime = Convert.ToDouble(valueStr);
+                minimumFitWindowTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
 
                 lastGoodNodeName = "MinimumFitWindowExtraPoints";
                 valueStr = node.Attributes[lastGoodNodeName].InnerText;

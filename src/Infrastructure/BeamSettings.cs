@@ -3,6 +3,7 @@ namespace Rendario.Applications.SAL.Infrastructure
     using System;
     using System.Collections.Generic;
     using System.Configuration;
+    using System.Globalization;
     using System.Xml;
 
     using Rendario.Common.Metadata;
@@ -120,7 +121,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                     case "BeamTiltAngle":
                         try
                         {
-                            this.beamTiltAngle = Convert.ToDouble( childNode.InnerText );
+                            this.beamTiltAngle = Convert.ToDouble( childNode.InnerText, CultureInfo.InvariantCulture );
                         }
                         catch ( Exception ex )
                         {

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Xml;
 using System.Windows;
 using System.Collections.Generic;
@@ -95,11 +96,11 @@ namespace Rendario.Applications.SAL.Infrastructure
                 // A missing attribute throws a NullReferenceException, which is reported with this
                 // attribute's name.
                 string valueStr = node.Attributes[lastGoodNodeName].InnerText;
-                needleInsertDelayTime = Convert.ToDouble(valueStr);
+                needleInsertDelayTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
                 
                 lastGoodNodeName = "NeedleRetractDelayTime";
                 valueStr = node.Attributes[lastGoodNodeName].InnerText;
-                needleRetractDelayTime = Convert.ToDouble(valueStr);
+                needleRetractDelayTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
 
                 lastGoodNodeName = "WaitForTemperatureSetpointTimeout";
                 XmlAttribute attribute = node.Attributes[lastGoodNodeName];

@@ -55,7 +55,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 // A missing attribute throws a NullReferenceException here, which is reported as
                 // an invalid value.
                 string defaultTimeStr = node.Attributes["DefaultSettlingTime"].InnerText;
-                // XmlConvert is culture-invariant, unlike the Convert calls used elsewhere.
+                // XmlConvert is culture-invariant.
                 defaultSettlingTime = XmlConvert.ToDouble(defaultTimeStr);
             }
             catch (Exception e)

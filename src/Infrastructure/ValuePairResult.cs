@@ -3,6 +3,7 @@ using System.Collections;
 using Rendario.Applications.SAL.Imaging;
 using System.Xml;
 using System.Configuration;
+using System.Globalization;
 using System.Collections.Generic;
 
 namespace Rendario.Applications.SAL.Infrastructure
@@ -102,7 +103,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 // A missing attribute throws a NullReferenceException, which is reported as
                 // "Invalid" for that field.
                 string firstValueString = node.Attributes[firstFieldName].InnerText;
-                firstValue = Convert.ToDouble(firstValueString);
+                firstValue = Convert.ToDouble(firstValueString, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {
@@ -113,7 +114,7 @@ namespace Rendario.Applications.SAL.Infrastructure
             try
             {
                 string secondValueString = node.Attributes[secondFieldName].InnerText;
-                secondValue = Convert.ToDouble(secondValueString);
+                secondValue = Convert.ToDouble(secondValueString, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {
@@ -124,7 +125,7 @@ namespace Rendario.Applications.SAL.Infrastructure
             try
             {
                 string settlingTimeString = node.Attributes[resultFieldName].InnerText;
-                resultValue = Convert.ToDouble(settlingTimeString);
+                resultValue = Convert.ToDouble(settlingTimeString, CultureInfo.InvariantCulture);
             }
 
             catch (Exception e)
@@ -311,7 +312,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 // DefaultSettlingTime is required; if it is missing or invalid, the whole node
                 // fails.
                 string defaultSettlingTimeString = node.Attributes["DefaultSettlingTime"].InnerText;
-                defaultSettlingTime = Convert.ToDouble(defaultSettlingTimeString);
+                defaultSettlingTime = Convert.ToDouble(defaultSettlingTimeString, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {

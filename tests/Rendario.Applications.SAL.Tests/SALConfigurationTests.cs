@@ -1,6 +1,8 @@
 namespace Rendario.Applications.SAL.Tests
 {
     using System.Configuration;
+    using System.Globalization;
+    using System.Threading;
 
     using Rendario.Applications.SAL.Infrastructure;
     using Rendario.Common.Metadata;
@@ -22,7 +24,7 @@ namespace Rendario.Applications.SAL.Tests
             Assert.Equal( new[] { "operator", "service" }, new[] { configuration.ConnectionSettings.LoginSettings[0].Name, configuration.ConnectionSettings.LoginSettings[1].Name } );
             Assert.Equal( "secret", configuration.ConnectionSettings.LoginSettings[0].EncryptedPassword );
             Assert.Equal( 0.0, configuration.BeamSettingsCollection[BeamType.ElectronBeam].BeamTiltAngle );
-            Assert.Equal( 52.0, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 52.5, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
             Assert.Equal( 2.0, configuration.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes.DefaultSettlingTime );
             Assert.Null( configuration.BeamSettingsCollection[BeamType.IonBeam].BeamSettlingTimes.HighVoltageSettlingTimes );
 
@@ -43,7 +45,7 @@ namespace Rendario.Applications.SAL.Tests
 
             PredictiveDcmSettings dcm = configuration.PredictiveDcmSettings;
             Assert.Equal( 2, dcm.PolynomialFitOrder );
-            Assert.Equal( 30.0, dcm.MinimumFitWindowTime );
+            Assert.Equal( 30.5, dcm.MinimumFitWindowTime );
             Assert.Equal( new[] { 3, 2, 1 }, new[] { dcm.RelativeWeightingLastPoint, dcm.RelativeWeightingSecondToLastPoint, dcm.RelativeWeightingThirdToLastPoint } );
         }
 
@@ -56,7 +58,7 @@ namespace Rendario.Applications.SAL.Tests
             var configuration = (SALConfiguration)new SALConfiguration().Create( null, null, document.DocumentElement );
 
             Assert.Equal( "localhost", configuration.ConnectionSettings.ServerAddress );
-            Assert.Equal( 52.0, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 52.5, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
             Assert.Equal( 2.5, configuration.GasInjectionSettings.GisSettings.NeedleRetractDelayTime );
             Assert.Equal( 3, configuration.PositioningSettings.NumberOfStageRetrys );
             Assert.Equal( 2, configuration.PredictiveDcmSettings.PolynomialFitOrder );
@@ -76,13 +78,34 @@ namespace Rendario.Applications.SAL.Tests
             BeamSettlingTimes times = ReadTestConfiguration().BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes;
 
             // High voltage matches within 5 %, beam current within 10 %.
-            Assert.Equal( 10.0, times.HighVoltageSettlingTimes.GetSettlingTime( 1040, 29000 ) );
+            Assert.Equal( 10.5, times.HighVoltageSettlingTimes.GetSettlingTime( 1040, 29000 ) );
             Assert.Equal( 2.0, times.HighVoltageSettlingTimes.GetSettlingTime( 1080, 30000 ) );
             Assert.Equal( 3.0, times.BeamCurrentSettlingTimes.GetSettlingTime( 1.09E-9, 0.92E-10 ) );
             Assert.Equal( 0.5, times.BeamCurrentSettlingTimes.GetSettlingTime( 1E-9, 1.2E-10 ) );
 
             times.HighVoltageSettlingTimes.Add( new ValuePairResult( 30000, 1000, 7 ) );
             Assert.Equal( 7.0, times.HighVoltageSettlingTimes.GetSettlingTime( 30500, 1000 ) );
+        }
+
+        [Fact]
+        public void DottedDecimalsReadTheSameUnderACommaDecimalCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo( "de-DE" );
+            try
+            {
+                SALConfiguration configuration = ReadTestConfiguration();
+
+                BeamSettlingTimes times = configuration.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes;
+                Assert.Equal( 52.5, configuration.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+                Assert.Equal( new[] { 10.5, 0.5 }, new[] { times.HighVoltageSettlingTimes.GetSettlingTime( 1000, 30000 ), times.BeamCurrentSettlingTimes.DefaultSettlingTime } );
+                Assert.Equal( 1.5, configuration.GasInjectionSettings.GisSettings.NeedleInsertDelayTime );
+                Assert.Equal( 30.5, configuration.PredictiveDcmSettings.MinimumFitWindowTime );
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -104,8 +127,8 @@ namespace Rendario.Applications.SAL.Tests
             var clone = (SALConfiguration)original.Clone();
 
             Assert.Equal( "localhost", clone.ConnectionSettings.ServerAddress );
-            Assert.Equal( 52.0, clone.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
-            Assert.Equal( 10.0, clone.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes.GetSettlingTime( 1000, 30000 ) );
+            Assert.Equal( 52.5, clone.BeamSettingsCollection[BeamType.IonBeam].BeamTiltAngle );
+            Assert.Equal( 10.5, clone.BeamSettingsCollection[BeamType.ElectronBeam].BeamSettlingTimes.HighVoltageSettlingTimes.GetSettlingTime( 1000, 30000 ) );
             Assert.Equal( 1.5, clone.GasInjectionSettings.GisSettings.NeedleInsertDelayTime );
             Assert.Equal( 30u, clone.GasInjectionSettings.MultiGISSettings.InjectTimeout );
             Assert.Equal( 4.0, clone.PositioningSettings.StageAxesSettlingTimes.GetStageAxisSettlingTimes( StageAxisMask.AT ).GetSettlingTime( 5 ) );

@@ -20,7 +20,7 @@ namespace Rendario.Applications.SAL.Tests
       <BeamTiltAngle>0</BeamTiltAngle>
       <SettlingTimes>
         <HighVoltageSettlingTimes DefaultSettlingTime='2'>
-          <SettlingTime FromValue='1000' ToValue='30000' SettlingTime='10' />
+          <SettlingTime FromValue='1000' ToValue='30000' SettlingTime='10.5' />
         </HighVoltageSettlingTimes>
         <BeamCurrentSettlingTimes DefaultSettlingTime='0.5'>
           <SettlingTime FromValue='1E-9' ToValue='1E-10' SettlingTime='3' />
@@ -28,7 +28,7 @@ namespace Rendario.Applications.SAL.Tests
       </SettlingTimes>
     </BeamSettings>
     <BeamSettings BeamType='IonBeam'>
-      <BeamTiltAngle>52</BeamTiltAngle>
+      <BeamTiltAngle>52.5</BeamTiltAngle>
     </BeamSettings>
   </BeamSettingsGroup>
   <GasInjection>
@@ -42,7 +42,7 @@ namespace Rendario.Applications.SAL.Tests
       </TiltAxisSettlingTimeRanges>
     </StageAxesSettlingTimes>
   </Positioning>
-  <PredictiveDcm PolynomialFitOrder='2' MinimumFitWindowTime='30' MinimumFitWindowExtraPoints='3' RelativeWeightingOfLast3Points='3,2,1' />
+  <PredictiveDcm PolynomialFitOrder='2' MinimumFitWindowTime='30.5' MinimumFitWindowExtraPoints='3' RelativeWeightingOfLast3Points='3,2,1' />
 </SALConfiguration>";
 
         /// <summary>

@@ -235,12 +235,12 @@ namespace Rendario.Applications.SAL.Infrastructure
             double toValueMin, toValueMax;
             foreach (ValuePairResult valuePair in settlingTimes)
             {
-                // A tolerance of 0.1 around 10 accepts values from 9 to 11. With a negative value
-                // the bounds are inverted, so nothing matches.
+                // A tolerance of 0.1 around 10 accepts values from 9 to 11, and around -10 values
+                // from -11 to -9.
                 if (this.relativeFromValueTolerance > 0)
                 {
-                    fromValueMin = (1.0-this.relativeFromValueTolerance)*valuePair.FirstValue;
-                    fromValueMax = (1.0+this.relativeFromValueTolerance)*valuePair.FirstValue;
+                    fromValueMin = Math.Min((1.0-this.relativeFromValueTolerance)*valuePair.FirstValue, (1.0+this.relativeFromValueTolerance)*valuePair.FirstValue);
+                    fromValueMax = Math.Max((1.0-this.relativeFromValueTolerance)*valuePair.FirstValue, (1.0+this.relativeFromValueTolerance)*valuePair.FirstValue);
                 }
                 else
                 {
@@ -250,8 +250,8 @@ namespace Rendario.Applications.SAL.Infrastructure
 
                 if (this.relativeToValueTolerance > 0)
                 {
-                    toValueMin = (1.0 - this.relativeToValueTolerance) * valuePair.SecondValue;
-                    toValueMax = (1.0 + this.relativeToValueTolerance) * valuePair.SecondValue;
+                    toValueMin = Math.Min((1.0 - this.relativeToValueTolerance) * valuePair.SecondValue, (1.0 + this.relativeToValueTolerance) * valuePair.SecondValue);
+                    toValueMax = Math.Max((1.0 - this.relativeToValueTolerance) * valuePair.SecondValue, (1.0 + this.relativeToValueTolerance) * valuePair.SecondValue);
                 }
                 else
                 {

@@ -85,6 +85,10 @@ namespace Rendario.Applications.SAL.Tests
 
             times.HighVoltageSettlingTimes.Add( new ValuePairResult( 30000, 1000, 7 ) );
             Assert.Equal( 7.0, times.HighVoltageSettlingTimes.GetSettlingTime( 30500, 1000 ) );
+
+            // A negative pair matches within the same tolerance.
+            times.HighVoltageSettlingTimes.Add( new ValuePairResult( -2000, -30000, 8 ) );
+            Assert.Equal( 8.0, times.HighVoltageSettlingTimes.GetSettlingTime( -2050, -30000 ) );
         }
 
         [Fact]

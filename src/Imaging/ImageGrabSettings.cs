@@ -212,7 +212,7 @@ namespace Rendario.Applications.SAL.Imaging
         /// <returns>
         /// A deep clone of this instance.
         /// </returns>
-        public new object Clone()
+        public override object Clone()
         {
             // This constructor copies every base setting.
             var clone = new ImageGrabSettings( this );
@@ -286,11 +286,18 @@ namespace Rendario.Applications.SAL.Imaging
         /// <param name="settings">settings to copy from</param>
         /// <param name="fileName">The name of the file to save to.</param>
         public ImageGrabSettingsFile( ImageGrabSettings settings, string fileName )
-            : base( settings.ScanResolution, settings.DwellTime, settings.NumberOfFrames )
+            : base( settings )
         {
-            // This constructor takes only resolution, dwell time and frame count from settings;
-            // the DCI strategy, regions, histogram stretching and drift correction come from the
-            // defaults of the base constructor.
+            // The base copy constructor takes the basic settings; the rest is copied here.
+            this.DciStrategy = settings.DciStrategy;
+            this.ReducedAreaRegion = settings.ReducedAreaRegion;
+            this.DriftCorrectionSettings = (DriftCorrectionSettings)settings.DriftCorrectionSettings.Clone();
+            this.StretchHistogram = settings.StretchHistogram;
+            this.SetActiveBeamInQuad = settings.SetActiveBeamInQuad;
+            this.CompensatePixelSizeForBeamAngle = settings.CompensatePixelSizeForBeamAngle;
+            this.SaveDCFIFrameImages = settings.SaveDCFIFrameImages;
+            this.TimeOutForSavedDCFIFrameImages = settings.TimeOutForSavedDCFIFrameImages;
+            this.TempAcquiredImagesFolder = settings.TempAcquiredImagesFolder;
             this.FileName = fileName;
         }
 
@@ -329,7 +336,7 @@ namespace Rendario.Applications.SAL.Imaging
         /// <returns>
         /// A deep clone of this instance.
         /// </returns>
-        public new object Clone()
+        public override object Clone()
         {
             // A memberwise copy keeps every setting; only the drift correction settings are mutable.
             var clone = (ImageGrabSettingsFile)this.MemberwiseClone();

@@ -178,10 +178,9 @@ namespace Rendario.Applications.SAL.Imaging
         /// <returns>
         /// A deep clone of this instance.
         /// </returns>
-        public object Clone()
+        public virtual object Clone()
         {
-            // Always builds the base type; derived classes hide Clone with new, so calling it
-            // through an ImageGrabSettingsBasic reference returns a plain ImageGrabSettingsBasic.
+            // Derived classes override Clone, so a copy keeps its concrete type through any reference.
             return new ImageGrabSettingsBasic( this );
         }
         #endregion

@@ -65,7 +65,7 @@ namespace Rendario.Applications.SAL.Patterning
         /// <returns>
         /// A deep clone of this instance.
         /// </returns>
-        public new object Clone()
+        public override object Clone()
         {
             // The copy constructor copies only base state, so the two DCM-specific properties are
             // copied by hand here.

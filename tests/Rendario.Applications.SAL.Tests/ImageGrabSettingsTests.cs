@@ -1,5 +1,6 @@
 namespace Rendario.Applications.SAL.Tests
 {
+    using System;
     using System.Drawing;
     using System.Windows;
 
@@ -67,14 +68,20 @@ namespace Rendario.Applications.SAL.Tests
 
             var fileClone = (ImageGrabSettingsFile)source.Clone();
             var clone = (ImageGrabSettings)( (ImageGrabSettings)source ).Clone();
+            var fromSettings = new ImageGrabSettingsFile( source, "copy.tif" );
             var fromBasic = new ImageGrabSettings( source );
             var dcm = (ImageGrabSettingsDcm)new ImageGrabSettingsDcm( source ) { ReducedAreaRegion = new Rectangle( 1, 2, 3, 4 ), RescanInterval = new Time( 5 ) }.Clone();
 
             Assert.Equal( Read( source ), Read( fileClone ) );
             Assert.Equal( "grab.tif", fileClone.FileName );
             Assert.Equal( Read( source ), Read( clone ) );
+            Assert.Equal( Read( source ), Read( fromSettings ) );
+            Assert.IsType<ImageGrabSettingsFile>( clone );
+            Assert.IsType<ImageGrabSettingsFile>( ( (ICloneable)source ).Clone() );
+            Assert.IsType<ImageGrabSettingsFile>( ( (ImageGrabSettingsBasic)source ).Clone() );
             Assert.NotSame( source.DriftCorrectionSettings, fileClone.DriftCorrectionSettings );
             Assert.NotSame( source.DriftCorrectionSettings, clone.DriftCorrectionSettings );
+            Assert.NotSame( source.DriftCorrectionSettings, fromSettings.DriftCorrectionSettings );
             Assert.Equal( new object[] { 3, 2, 16 }, new object[] { fromBasic.LineIntegration, fromBasic.ScanInterlacing, fromBasic.ColorDepth } );
             Assert.Equal( new object[] { 2, 3, 2, 16, new Rectangle( 1, 2, 3, 4 ), 5.0 }, new object[] { dcm.NumberOfFrames, dcm.LineIntegration, dcm.ScanInterlacing, dcm.ColorDepth, dcm.ReducedAreaRegion, dcm.RescanInterval.Value } );
         }

@@ -51,7 +51,10 @@ namespace Rendario.Applications.SAL
         public static string GetDescription(this PostLoadAction value)
         {
             FieldInfo fi = typeof(PostLoadAction).GetField(value.ToString());
-            // Falls back to the enum name when no DescriptionAttribute is present.
+            // Falls back to the enum name when no DescriptionAttribute is present, or no single
+            // field holds the value, as for combined flags.
+            if (fi == null)
+                return value.ToString();
             DescriptionAttribute[] attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             if (attributes.Length > 0)

@@ -170,19 +170,14 @@ namespace Rendario.Applications.SAL
         public object Clone()
         {
             // Populate properties
-            ScanSettings variable;
-            {
-                ScanResolution resolution = this.ScanResolution;
-                variable = new ScanSettings(resolution.Width, this.ScanResolution.Height, ColorDepth, DwellTime);
-            }
-            variable.NumberOfFrames = NumberOfFrames;
-            variable.ReducedArea = ReducedArea;
-            variable.ScanMode = this.ScanMode;
-            variable.Filter = Filter;
-            variable.ScanInterlacing = ScanInterlacing;
-            variable.LineIntegration = LineIntegration;
-            ScanSettings tempVar = variable;
-            return tempVar;
+            ScanSettings clone = new ScanSettings(this.ScanResolution.Width, this.ScanResolution.Height, ColorDepth, DwellTime);
+            clone.NumberOfFrames = NumberOfFrames;
+            clone.ReducedArea = ReducedArea;
+            clone.ScanMode = this.ScanMode;
+            clone.Filter = Filter;
+            clone.ScanInterlacing = ScanInterlacing;
+            clone.LineIntegration = LineIntegration;
+            return clone;
         }
     }
 }

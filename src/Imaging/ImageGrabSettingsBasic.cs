@@ -168,8 +168,7 @@ namespace Rendario.Applications.SAL.Imaging
         public override string ToString()
         {
             string s = "Res:{0} Dwell time:{1} #Frames:{2} Scan Interlacing: {3}, Line Integration: {4}";
-            var sb = string.Format( s, scanResolution, dwellTime, numberOfFrames, scanInterlacing, lineIntegration );
-            return sb;
+            return string.Format( s, scanResolution, dwellTime, numberOfFrames, scanInterlacing, lineIntegration );
         }
 
         /// <summary>

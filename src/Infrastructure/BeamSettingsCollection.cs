@@ -47,12 +47,9 @@ namespace Rendario.Applications.SAL.Infrastructure
         /// <param name="node">Node to use as deserialization source</param>
         public void Deserialize( System.Xml.XmlNode node )
         {
-            XmlNode childNode = null;
-
             // Deserialize the list of beam system specific settings 
-            foreach ( XmlNode xmlNode in node.ChildNodes )
+            foreach ( XmlNode childNode in node.ChildNodes )
             {
-                childNode = xmlNode;
                 switch ( childNode.Name )
                 {
                     case "BeamSettings":

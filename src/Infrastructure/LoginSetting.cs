@@ -79,9 +79,7 @@ namespace Rendario.Applications.SAL.Infrastructure
 		public object Clone ()
 		{
 			// MemberwiseClone is enough because both fields are immutable strings.
-			LoginSetting newAutoLoginCommandReference = (LoginSetting)this.MemberwiseClone ();
-
-			return newAutoLoginCommandReference;
+			return this.MemberwiseClone ();
 		}
 	}
 }

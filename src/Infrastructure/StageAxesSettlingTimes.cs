@@ -54,7 +54,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                         // These element names must match the configuration file exactly.
                         tAxis.Deserialize(curNode, "SettlingTimeAngleRange", "MinimumMovementAngle", "MaximumMovementAngle", "SettlingTime");
                         this.tiltAxisSettlingTimes = tAxis;
-                        break; ;
+                        break;
                     default:
                         break;
                 }

@@ -87,8 +87,7 @@ namespace Rendario.Applications.SAL.Infrastructure
             List<ValuePairResult> clones = new List<ValuePairResult>();
             foreach (var item in this.settlingTimeRanges)
             {
-                ValuePairResult item1 = (ValuePairResult)item.Clone();
-                clones.Add(item1);
+                clones.Add((ValuePairResult)item.Clone());
             }
 
             clone.settlingTimeRanges = clones;

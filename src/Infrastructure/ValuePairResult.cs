@@ -86,8 +86,7 @@ namespace Rendario.Applications.SAL.Infrastructure
         #region ICloneable methods
         public object Clone()
 		{
-			ValuePairResult pair = (ValuePairResult)this.MemberwiseClone();
-			return pair;
+			return this.MemberwiseClone();
 		}
 
         #endregion

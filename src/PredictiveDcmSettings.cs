@@ -42,23 +42,23 @@ namespace Rendario.Applications.SAL
 
             // Holds the attribute being read, so the error message names the one that failed,
             // including a missing attribute, which throws a NullReferenceException inside the try.
-            string lastGoodNodeName = String.Empty;
+            string attributeName = String.Empty;
             try
             {
-                lastGoodNodeName = "PolynomialFitOrder";
-                string valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                attributeName = "PolynomialFitOrder";
+                string valueStr = node.Attributes[attributeName].InnerText;
                 polynomialFitOrder = Convert.ToInt32(valueStr);
 
-                lastGoodNodeName = "MinimumFitWindowTime";
-                valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                attributeName = "MinimumFitWindowTime";
+                valueStr = node.Attributes[attributeName].InnerText;
                 minimumFitWindowTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
 
-                lastGoodNodeName = "MinimumFitWindowExtraPoints";
-                valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                attributeName = "MinimumFitWindowExtraPoints";
+                valueStr = node.Attributes[attributeName].InnerText;
                 minimumFitWindowExtraPoints = Convert.ToInt32(valueStr);
 
-                lastGoodNodeName = "RelativeWeightingOfLast3Points";
-                valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                attributeName = "RelativeWeightingOfLast3Points";
+                valueStr = node.Attributes[attributeName].InnerText;
                 // Example: "3,2,1" gives last=3, second=2, third=1. Fewer values leave the
                 // remaining weights at zero, and entries past the third are ignored.
                 string[] weightings = valueStr.Split(','); //should contain three values when finished
@@ -79,7 +79,7 @@ namespace Rendario.Applications.SAL
             }
             catch (Exception e)
             {
-                string msg = string.Format("Invalid '{0}' settings", lastGoodNodeName);
+                string msg = string.Format("Invalid '{0}' settings", attributeName);
                 throw new ConfigurationErrorsException(msg, e);
             }
         }

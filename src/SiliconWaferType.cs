@@ -115,16 +115,16 @@ namespace Rendario.Applications.SAL
     public class CorrectWaferQuery : IWaferTypeQueryResult
     {
         private SiliconWaferType waferType; 
-        internal CorrectWaferQuery(SiliconWaferType str)
+        internal CorrectWaferQuery(SiliconWaferType waferType)
         {
-            this.waferType = str;
+            this.waferType = waferType;
         }
 
         /// <summary>
         /// Converts to true only when the static type is CorrectWaferQuery; through the interface,
         /// use Value.
         /// </summary>
-        public static implicit operator bool(CorrectWaferQuery wrongWaferQuery)
+        public static implicit operator bool(CorrectWaferQuery correctWaferQuery)
         {
             return true;
         }

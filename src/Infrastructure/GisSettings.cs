@@ -89,21 +89,21 @@ namespace Rendario.Applications.SAL.Infrastructure
         /// </summary>
         public void Deserialize(XmlNode node)
         {
-            string lastGoodNodeName = String.Empty;
+            string attributeName = String.Empty;
             try
             {
-                lastGoodNodeName = "NeedleInsertDelayTime";
+                attributeName = "NeedleInsertDelayTime";
                 // A missing attribute throws a NullReferenceException, which is reported with this
                 // attribute's name.
-                string valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                string valueStr = node.Attributes[attributeName].InnerText;
                 needleInsertDelayTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
                 
-                lastGoodNodeName = "NeedleRetractDelayTime";
-                valueStr = node.Attributes[lastGoodNodeName].InnerText;
+                attributeName = "NeedleRetractDelayTime";
+                valueStr = node.Attributes[attributeName].InnerText;
                 needleRetractDelayTime = Convert.ToDouble(valueStr, CultureInfo.InvariantCulture);
 
-                lastGoodNodeName = "WaitForTemperatureSetpointTimeout";
-                XmlAttribute attribute = node.Attributes[lastGoodNodeName];
+                attributeName = "WaitForTemperatureSetpointTimeout";
+                XmlAttribute attribute = node.Attributes[attributeName];
                 if (attribute != null)
                 {
                     valueStr = attribute.InnerText;
@@ -113,8 +113,8 @@ namespace Rendario.Applications.SAL.Infrastructure
                     isTemperatureSetpointWaitTimeoutSet = true;
                 }
                 
-                lastGoodNodeName = "MaximumTemperatureSettlingTime";
-                attribute = node.Attributes[lastGoodNodeName];
+                attributeName = "MaximumTemperatureSettlingTime";
+                attribute = node.Attributes[attributeName];
                 if (attribute != null)
                 {
                     valueStr = attribute.InnerText;
@@ -122,8 +122,8 @@ namespace Rendario.Applications.SAL.Infrastructure
                     isMaximumTemperatureSettlingTimeSet = true;
                 }
 
-                lastGoodNodeName = "MultiGISHeatCoolTimeout";
-                attribute = node.Attributes[lastGoodNodeName];
+                attributeName = "MultiGISHeatCoolTimeout";
+                attribute = node.Attributes[attributeName];
                 if (attribute != null)
                 {
                     valueStr = attribute.InnerText;
@@ -133,7 +133,7 @@ namespace Rendario.Applications.SAL.Infrastructure
             }
             catch (Exception e)
             {
-                string msg = string.Format("Invalid '{0}' settings", lastGoodNodeName);
+                string msg = string.Format("Invalid '{0}' settings", attributeName);
                 throw new ConfigurationErrorsException(msg, e);
             }
         }

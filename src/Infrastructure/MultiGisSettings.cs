@@ -19,7 +19,7 @@ namespace Rendario.Applications.SAL.Infrastructure
         uint insertTimeout = 0;
         uint retractTimeout = 0;
 
-        bool isMultiGISHeatCoolTimeoutSet = false;
+        bool isHeatCoolTimeoutSet = false;
         bool isInjectTimeoutSet = false;
         bool isInsertTimeoutSet = false;
         bool isRetractTimeoutSet = false;
@@ -34,7 +34,7 @@ namespace Rendario.Applications.SAL.Infrastructure
 
         public bool IsHeatCoolTimeoutSet
         {
-            get { return isMultiGISHeatCoolTimeoutSet; }
+            get { return isHeatCoolTimeoutSet; }
         }
 
         //
@@ -103,7 +103,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                     // The flag is set only after parsing succeeds. Earlier attributes already
                     // parsed stay set when a later one fails, because the fields are assigned one
                     // after another.
-                    isMultiGISHeatCoolTimeoutSet = true;
+                    isHeatCoolTimeoutSet = true;
                 }
 
                 nodeAttribute = @"InjectTimeout";

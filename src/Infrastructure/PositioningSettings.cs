@@ -34,12 +34,12 @@ namespace Rendario.Applications.SAL.Infrastructure
        public void Deserialize(XmlNode node)
         {
             // Updated before each read so the error message names the failing attribute.
-            string lastGoodNodeName = "MotionStabilizeDelayTime";
+            string attributeName = "MotionStabilizeDelayTime";
 
             try
             {
 
-            XmlAttribute attribute = node.Attributes[lastGoodNodeName];
+            XmlAttribute attribute = node.Attributes[attributeName];
 
             // Do not require withfield time as a requirement to allow backwards compatibility
             //     of users not seeing this value before.
@@ -48,20 +48,20 @@ namespace Rendario.Applications.SAL.Infrastructure
                MotionStabilizeDelayTime = XmlConvert.ToDouble(attribute.InnerText);                    
                 }
 
-            lastGoodNodeName = "EnableStageRetrys";
-            attribute = node.Attributes[lastGoodNodeName];
+            attributeName = "EnableStageRetrys";
+            attribute = node.Attributes[attributeName];
             if (attribute != null)
                 EnableStageRetrys = XmlConvert.ToBoolean(attribute.InnerText);
 
-            lastGoodNodeName = "NumberOfStageRetrys";
-            attribute = node.Attributes[lastGoodNodeName];
+            attributeName = "NumberOfStageRetrys";
+            attribute = node.Attributes[attributeName];
             if (attribute != null)
                 NumberOfStageRetrys = XmlConvert.ToInt32(attribute.InnerText);
             }
 
             catch (Exception e)
             {
-                string msg = string.Format("Invalid positioning '{0}' value", lastGoodNodeName);
+                string msg = string.Format("Invalid positioning '{0}' value", attributeName);
                 throw new ConfigurationErrorsException( msg, e );
             }
             // Child elements are parsed outside the try, so their errors are not rewrapped. A

@@ -51,7 +51,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 {
                     case "TiltAxisSettlingTimeRanges":
                         StageAxisSettlingTimes tAxis = new StageAxisSettlingTimes();
-                        // These element names must match the configuration file exactly.
+                        // These names must match the configuration file exactly.
                         tAxis.Deserialize(curNode, "SettlingTimeAngleRange", "MinimumMovementAngle", "MaximumMovementAngle", "SettlingTime");
                         this.tiltAxisSettlingTimes = tAxis;
                         break;

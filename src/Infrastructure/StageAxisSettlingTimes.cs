@@ -44,11 +44,11 @@ namespace Rendario.Applications.SAL.Infrastructure
         }
 
         /// <summary>
-        /// The element names are passed in by the caller so the same reader serves any axis.
+        /// The element and attribute names are passed in by the caller so the same reader serves any axis.
         /// DefaultSettlingTime is required.
         /// </summary>
         public void Deserialize(XmlNode node, string rangeElementName, 
-            string minValueElementName, string maxValueElementName, string settlingTimeElementName)
+            string minValueAttributeName, string maxValueAttributeName, string settlingTimeAttributeName)
         {
             try
             {
@@ -69,7 +69,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 if (curNode.Name == rangeElementName)
                 {
                     ValuePairResult range = new ValuePairResult();
-                    range.Deserialize(curNode, minValueElementName, maxValueElementName, settlingTimeElementName);
+                    range.Deserialize(curNode, minValueAttributeName, maxValueAttributeName, settlingTimeAttributeName);
                     this.settlingTimeRanges.Add(range);
                 }
             }

@@ -123,8 +123,8 @@ namespace Rendario.Applications.SAL.Infrastructure
  
             try
             {
-                string settlingTimeString = node.Attributes[resultFieldName].InnerText;
-                resultValue = Convert.ToDouble(settlingTimeString, CultureInfo.InvariantCulture);
+                string resultValueString = node.Attributes[resultFieldName].InnerText;
+                resultValue = Convert.ToDouble(resultValueString, CultureInfo.InvariantCulture);
             }
 
             catch (Exception e)

@@ -18,11 +18,9 @@ namespace Rendario.Applications.SAL
         public SiliconWaferType()
         {
             WaferShape = WaferShape.Unknown;
-            WaferShape = WaferShape.Unknown;
         }
         public SiliconWaferType(string str)
         {
-            WaferShape = WaferShape.Unknown;
             WaferShape = WaferShape.Unknown;
             // Matches are substring checks and later checks override earlier ones. For example,
             // "full half" becomes Semi, and "300 150" becomes 150.
